@@ -234,14 +234,13 @@ namespace SupplementalFoods
                 {
                     PrefabManager.OnVanillaPrefabsAvailable += AddEggsRecipes;
                 }
-                // Nothing here clears this flag. While it stays true, every start overwrites both
-                // JSON files with the built-in lists, discarding edits.
-                if (ForceSaveRecipeDefaults.Value)
-                {
-                    PrefabManager.OnVanillaPrefabsAvailable += SaveAllRecipes;
-                    PrefabManager.OnVanillaPrefabsAvailable += SaveConversions;
-                }
+                // Writes both JSON files with the built-in lists when there is no definitions file
+                // yet, or when ForceSaveRecipeDefaults is true. Nothing here clears that flag, so
+                // while it stays true every start overwrites both files, discarding edits.
+                PrefabManager.OnVanillaPrefabsAvailable += SaveAllRecipes;
+                PrefabManager.OnVanillaPrefabsAvailable += SaveConversions;
             }
+            PrefabManager.OnVanillaPrefabsAvailable += AddExternalRecipes;
         }
 
         public void SaveConversions()
