@@ -468,7 +468,7 @@ namespace SupplementalFoods
                 }
             ),
             new FoodValues.SupplementalFood(
-                "item_mooseburger_sfood",
+                "$item_mooseburger_sfood",
                 "$item_mooseburger_sfood_desc",
                 "MooseBurger_sfood",
                 "Workbench",
@@ -1260,7 +1260,7 @@ namespace SupplementalFoods
             ),
             new FoodValues.SupplementalFood(
                 "$item_icedhero_sfood",
-                "item_icedhero_sfood_desc",
+                "$item_icedhero_sfood_desc",
                 "IcedHero_sfood",
                 "piece_cauldron",
                 6,
