@@ -160,12 +160,12 @@ namespace BepInEx.Configuration
         public ConfigFile(string path)
         {
             this.path = path;
-            if (!System.IO.File.Exists(path))
+            if (!File.Exists(path))
             {
                 return;
             }
             string section = "";
-            foreach (string line in System.IO.File.ReadAllLines(path).Select(l => l.Trim()))
+            foreach (string line in File.ReadAllLines(path).Select(l => l.Trim()))
             {
                 if (line.StartsWith("[") && line.EndsWith("]"))
                 {
@@ -212,7 +212,7 @@ namespace BepInEx.Configuration
                     lines.Add("");
                 }
             }
-            System.IO.File.WriteAllLines(path, lines);
+            File.WriteAllLines(path, lines);
         }
     }
 }
