@@ -11,6 +11,8 @@ namespace SupplementalFoods.Tests
     /// </summary>
     public sealed class ConfigFolder : IDisposable
     {
+        public const string Settings = "com.daldalix.supplementalfoods.cfg";
+
         public string Folder { get; } = Directory.CreateTempSubdirectory("sfood").FullName;
 
         public string FilePath(string name)

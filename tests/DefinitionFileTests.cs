@@ -7,7 +7,6 @@ namespace SupplementalFoods.Tests
 {
     public class DefinitionFileTests
     {
-        private const string Settings = "com.daldalix.supplementalfoods.cfg";
         private const string Foods = "com.daldalix.supplementalfoods.fooddefinitions.json";
         private const string Conversions = "com.daldalix.supplementalfoods.conversiondefinitions.json";
 
@@ -32,7 +31,7 @@ namespace SupplementalFoods.Tests
         public void FirstStartWritesAllDefinitionsWhateverTheGroups()
         {
             using var config = new ConfigFolder();
-            config.Write(Settings, "[Foods]\nBurgerRecipesEnable = false\nEggsRecipesEnable = false\n");
+            config.Write(ConfigFolder.Settings, "[Foods]\nBurgerRecipesEnable = false\nEggsRecipesEnable = false\n");
             config.Start();
 
             Assert.Equal(63, JsonNode.Parse(config.Read(Foods)).AsArray().Count);
@@ -55,7 +54,7 @@ namespace SupplementalFoods.Tests
         {
             using var config = new ConfigFolder();
             config.Start();
-            config.Write(Settings, config.Read(Settings).Replace("BurgerRecipesEnable = True", "BurgerRecipesEnable = false"));
+            config.Write(ConfigFolder.Settings, config.Read(ConfigFolder.Settings).Replace("BurgerRecipesEnable = True", "BurgerRecipesEnable = false"));
             string[] lines = config.Start();
 
             Assert.Null(ConfigFolder.Item(lines, "BasicBurger_sfood"));
@@ -87,7 +86,7 @@ namespace SupplementalFoods.Tests
             using var config = new ConfigFolder();
             config.Start();
             EditSeedBun(config);
-            config.Write(Settings, config.Read(Settings).Replace("ForceSaveRecipeDefaults = False", "ForceSaveRecipeDefaults = true"));
+            config.Write(ConfigFolder.Settings, config.Read(ConfigFolder.Settings).Replace("ForceSaveRecipeDefaults = False", "ForceSaveRecipeDefaults = true"));
             string[] lines = config.Start();
 
             Assert.Contains("| Workbench 2: SeedFlour_sfood x4 | health 13,", ConfigFolder.Item(lines, "SeedBun_sfood"));

@@ -5,7 +5,6 @@ namespace SupplementalFoods.Tests
 {
     public class StartTests
     {
-        private const string Settings = "com.daldalix.supplementalfoods.cfg";
 
         [Fact]
         public void StartBindsTheThirteenSettings()
@@ -13,9 +12,9 @@ namespace SupplementalFoods.Tests
             using var config = new ConfigFolder();
             config.Start();
 
-            var keys = config.Read(Settings).Split('\n').Where(l => l.Contains(" = ")).Select(l => l.Split(" = ")[0]);
+            var keys = config.Read(ConfigFolder.Settings).Split('\n').Where(l => l.Contains(" = ")).Select(l => l.Split(" = ")[0]);
             Assert.Equal(13, keys.Distinct().Count());
-            Assert.Contains("FoodDifficulty = 1", config.Read(Settings));
+            Assert.Contains("FoodDifficulty = 1", config.Read(ConfigFolder.Settings));
         }
 
         [Fact]
@@ -51,7 +50,7 @@ namespace SupplementalFoods.Tests
         public void FoodDifficultyScalesStatsRoundingHalvesToEvenAndLeavesRegen()
         {
             using var config = new ConfigFolder();
-            config.Write(Settings, "[Foods]\nFoodDifficulty = 0.5\n");
+            config.Write(ConfigFolder.Settings, "[Foods]\nFoodDifficulty = 0.5\n");
             string[] lines = config.Start();
 
             Assert.Contains("| health 12, stamina 8, eitr 5, burn 900, regen 2 |", ConfigFolder.Item(lines, "FishSandwich_sfood"));
@@ -62,10 +61,10 @@ namespace SupplementalFoods.Tests
         public void FoodDifficultyOutOfRangeIsSetBackToOneAndSaved()
         {
             using var config = new ConfigFolder();
-            config.Write(Settings, "[Foods]\nFoodDifficulty = 20\n");
+            config.Write(ConfigFolder.Settings, "[Foods]\nFoodDifficulty = 20\n");
             string[] lines = config.Start();
 
-            Assert.Contains("FoodDifficulty = 1\n", config.Read(Settings));
+            Assert.Contains("FoodDifficulty = 1\n", config.Read(ConfigFolder.Settings));
             Assert.Contains("| health 13, stamina 13, eitr 13,", ConfigFolder.Item(lines, "SeedBun_sfood"));
         }
 
@@ -73,7 +72,7 @@ namespace SupplementalFoods.Tests
         public void DisabledGroupIsLeftOut()
         {
             using var config = new ConfigFolder();
-            config.Write(Settings, "[Foods]\nBurgerRecipesEnable = false\n");
+            config.Write(ConfigFolder.Settings, "[Foods]\nBurgerRecipesEnable = false\n");
             string[] lines = config.Start();
 
             Assert.Null(ConfigFolder.Item(lines, "BasicBurger_sfood"));
