@@ -5,7 +5,6 @@ namespace SupplementalFoods.Tests
 {
     public class StartTests
     {
-
         [Fact]
         public void StartBindsTheThirteenSettings()
         {
