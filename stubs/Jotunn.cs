@@ -195,13 +195,14 @@ namespace Jotunn.Entities
         }
 
         /// <summary>
-        /// The token's string in the language, else in English, else the token itself.
+        /// The string kept under the token without its $, in the language, else in English, else
+        /// the token itself. A text that does not start with $ is not a token and is shown as it is.
         /// </summary>
         public string TryTranslate(string language, string token)
         {
             foreach (string lang in new[] { language, "English" })
             {
-                if (translations.TryGetValue(lang, out var words) && words.TryGetValue(token, out string text))
+                if (token.StartsWith("$") && translations.TryGetValue(lang, out var words) && words.TryGetValue(token.Substring(1), out string text))
                 {
                     return text;
                 }

@@ -55,9 +55,13 @@ public class Localization
         m_translations[key] = value;
     }
 
+    /// <summary>
+    /// A token, a text that starts with $, shows the word kept under the rest of it; any other
+    /// text, or a token with no word, is shown as it is.
+    /// </summary>
     public string Localize(string text)
     {
-        return m_translations.TryGetValue(text, out string word) ? word : text;
+        return text.StartsWith("$") && m_translations.TryGetValue(text.Substring(1), out string word) ? word : text;
     }
 }
 

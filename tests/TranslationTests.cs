@@ -42,7 +42,7 @@ namespace SupplementalFoods.Tests
         public void LanguageFileThatExistsIsUsed()
         {
             using var config = WithEnglishFile();
-            config.Write("com.daldalix.supplementalfoods.translations.german.json", "{\"$item_seededbun_sfood\": \"Saatbrötchen\"}");
+            config.Write("com.daldalix.supplementalfoods.translations.german.json", "{\"item_seededbun_sfood\": \"Saatbrötchen\"}");
 
             Assert.Contains("| Saatbrötchen |", ConfigFolder.Item(config.Start("German"), "SeedBun_sfood"));
         }
