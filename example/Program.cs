@@ -15,13 +15,20 @@ namespace SupplementalFoods.Example
     /// </summary>
     public static class Program
     {
-        public static void Main(string[] args)
+        /// <summary>
+        /// BepInEx's part: loads the plug-in with the config folder given, which calls its Awake.
+        /// </summary>
+        public static void LoadPlugin(string configPath)
         {
-            Paths.ConfigPath = args[0];
-            string language = args.Length > 1 ? args[1] : "English";
-
+            Paths.ConfigPath = configPath;
             Type pluginType = Assembly.Load("SupplementalFoods").GetTypes().First(t => t.GetCustomAttribute<BepInPlugin>() != null);
             new GameObject("BepInEx_Manager").AddComponent(pluginType);
+        }
+
+        public static void Main(string[] args)
+        {
+            LoadPlugin(args[0]);
+            string language = args.Length > 1 ? args[1] : "English";
 
             new Localization().SetupLanguage(language);
             PrefabManager.InvokeOnVanillaPrefabsAvailable();

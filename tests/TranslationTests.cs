@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using BepInEx;
-using UnityEngine;
 using Xunit;
 
 namespace SupplementalFoods.Tests
@@ -59,9 +56,7 @@ namespace SupplementalFoods.Tests
         public void GameDictionaryGetsTheLoadedStrings()
         {
             using var config = WithEnglishFile();
-            Paths.ConfigPath = config.Folder;
-            Type pluginType = typeof(SupplementalFoodsLocalization).Assembly.GetTypes().First(t => t.GetCustomAttribute<BepInPlugin>() != null);
-            new GameObject("BepInEx_Manager").AddComponent(pluginType);
+            Example.Program.LoadPlugin(config.Folder);
             var game = new Localization();
 
             SupplementalFoodsLocalization.InitLanguage("English");
