@@ -69,7 +69,7 @@ namespace SupplementalFoods
                 // Didn't find a translation that matched Valheim's language, default to English where nothing will be translated
                 localValheimLanguage = "English";
                 localLoadedLanguage = localValheimLanguage;
-                loadLanguageFilename = Path.Combine(Paths.ConfigPath, "daldalix.supplementalfoods.translations.english.json");
+                loadLanguageFilename = Path.Combine(Paths.ConfigPath, "com.daldalix.supplementalfoods.translations.english.json");
                 SupplementalFoodsLocalization.loadLanguageFilename = loadLanguageFilename;
             }
 
@@ -118,7 +118,7 @@ namespace SupplementalFoods
                 // Didn't find a translation that matched Valheim's language, default to English where nothing will be translated
                 localValheimLanguage = "English";
                 localLoadedLanguage = localValheimLanguage;
-                loadLanguageFilename = Path.Combine(Paths.ConfigPath, "daldalix.supplementalfoods.translations.english.json");
+                loadLanguageFilename = Path.Combine(Paths.ConfigPath, "com.daldalix.supplementalfoods.translations.english.json");
                 SupplementalFoodsLocalization.loadLanguageFilename = loadLanguageFilename;
             }
 

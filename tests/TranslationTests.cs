@@ -7,7 +7,7 @@ namespace SupplementalFoods.Tests
 {
     public class TranslationTests
     {
-        private const string English = "daldalix.supplementalfoods.translations.english.json";
+        private const string English = "com.daldalix.supplementalfoods.translations.english.json";
 
         private static ConfigFolder WithEnglishFile()
         {
@@ -59,7 +59,7 @@ namespace SupplementalFoods.Tests
             Example.Program.LoadPlugin(config.Folder);
             var game = new Localization();
 
-            SupplementalFoodsLocalization.InitLanguage("English");
+            SupplementalFoodsLocalization.InitLanguage("German");
             SupplementalFoodsLocalization.UpdateGameDictionary(game);
 
             Assert.Equal("Iced Hero", game.Localize("$item_icedhero_sfood"));
