@@ -559,7 +559,7 @@ namespace SupplementalFoods
             {
                 return CookingStations.StoneOven;
             }
-            if (inStation == "Piece_ironcookingstation")
+            if (inStation == "piece_cookingstation_iron")
             {
                 return CookingStations.IronCookingStation;
             }

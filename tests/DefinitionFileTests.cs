@@ -69,6 +69,7 @@ namespace SupplementalFoods.Tests
             config.Start();
             Edit(config, Conversions, conversions =>
             {
+                conversions[2]["Station"] = "piece_cookingstation_iron";
                 conversions[3]["Station"] = "piece_nowhere";
                 conversions[4]["CookTime"] = 3.7;
             });
@@ -76,6 +77,7 @@ namespace SupplementalFoods.Tests
 
             Assert.Equal(5, conversionLines.Length);
             Assert.Equal("conversion piece_oven: SausageLasagnaUncooked_sfood -> SausageLasagnaCooked_sfood in 20 s", conversionLines[0]);
+            Assert.Equal("conversion piece_cookingstation_iron: MacAndCheeseUnCooked_sfood -> MacAndCheeseCooked_sfood in 20 s", conversionLines[2]);
             Assert.Equal("conversion piece_cookingstation: UncookedBurgerRound_sfood -> CookedBurgerRound_sfood in 15 s", conversionLines[3]);
             Assert.Equal("conversion fermenter: Onion -> Pickle_sfood x3", conversionLines[4]);
         }
