@@ -298,7 +298,7 @@ namespace SupplementalFoods
             ),
             new FoodValues.SupplementalFood
             ("$item_cookedburgerround_sfood",
-                "$item_cookedburgerround_sfood",
+                "$item_cookedburgerround_sfood_desc",
                 "CookedBurgerRound_sfood",
                 "NoRecipe",
                 0,
@@ -905,7 +905,7 @@ namespace SupplementalFoods
         {
             new FoodValues.SupplementalFood(
                 "$item_wolfaletta_sfood",
-                "$item_wolfaletta_sfood",
+                "$item_wolfaletta_sfood_desc",
                 "Wolfaletta_sfood",
                 "piece_cauldron",
                 4,
