@@ -280,9 +280,7 @@ namespace SupplementalFoods
             {
                 var json = File.ReadAllText(filePath);
                 
-                List<CookingConversionConfig> cookList = new List<CookingConversionConfig>();
-                // The empty list is replaced by the deserialized one.
-                cookList = JsonConvert.DeserializeObject<List<CookingConversionConfig>>(json);
+                List<CookingConversionConfig> cookList = JsonConvert.DeserializeObject<List<CookingConversionConfig>>(json);
                 // Every conversion in the file is registered. No enable flag filters them, unlike
                 // recipes.
                 foreach (CookingConversionConfig cookItem in cookList)
@@ -305,9 +303,7 @@ namespace SupplementalFoods
             if (File.Exists(filePath))
             {
                 var json = File.ReadAllText(filePath);
-                // The empty list is replaced by the deserialized one.
-                List <SupplementalFood> allfoodList = new();
-                allfoodList = JsonConvert.DeserializeObject<List<SupplementalFood>>(json);
+                List<SupplementalFood> allfoodList = JsonConvert.DeserializeObject<List<SupplementalFood>>(json);
                 
                 //base recipes from the json these also are not configurable individually due to requiring basic recipes to work
                 AddListRecipes(allfoodList, FoodCategory.Base);
