@@ -589,9 +589,9 @@ namespace SupplementalFoods
             
             // The item is cloned from DefaultFoodItem, so everything not overwritten below comes
             // from that prefab.
-            var cookedMeatCustomItem = new CustomItem(SF.FoodInternalID, SF.DefaultFoodItem, cookingConfig);
-            cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_weight = SF.FoodWeight;
-            cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_maxStackSize = SF.FoodMaxStackSize;
+            var foodCustomItem = new CustomItem(SF.FoodInternalID, SF.DefaultFoodItem, cookingConfig);
+            foodCustomItem.ItemDrop.m_itemData.m_shared.m_weight = SF.FoodWeight;
+            foodCustomItem.ItemDrop.m_itemData.m_shared.m_maxStackSize = SF.FoodMaxStackSize;
             // A FoodValue of 0 skips every stat assignment, so the item keeps the stats of the
             // prefab it was cloned from.
             if(SF.FoodValue != 0)
@@ -599,17 +599,17 @@ namespace SupplementalFoods
                 // Scaled stats are rounded with Math.Round, which rounds halves to even. With a
                 // factor of 0.5, a value of 25 gives 12.5 and becomes 12, and 35 gives 17.5 and
                 // becomes 18.
-                cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_food = (float)System.Math.Round(SF.FoodValue * FoodDifficultyFactor.Value);
-                cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_foodStamina = (float)System.Math.Round(SF.FoodStamina * FoodDifficultyFactor.Value);
-                cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_foodEitr = (float)System.Math.Round(SF.FoodEitr * FoodDifficultyFactor.Value);
+                foodCustomItem.ItemDrop.m_itemData.m_shared.m_food = (float)System.Math.Round(SF.FoodValue * FoodDifficultyFactor.Value);
+                foodCustomItem.ItemDrop.m_itemData.m_shared.m_foodStamina = (float)System.Math.Round(SF.FoodStamina * FoodDifficultyFactor.Value);
+                foodCustomItem.ItemDrop.m_itemData.m_shared.m_foodEitr = (float)System.Math.Round(SF.FoodEitr * FoodDifficultyFactor.Value);
                 // Burn time is scaled as well, so a factor below 1 makes foods both weaker and
                 // shorter lasting.
-                cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_foodBurnTime = (float)System.Math.Round(SF.FoodBurnTime * FoodDifficultyFactor.Value);
+                foodCustomItem.ItemDrop.m_itemData.m_shared.m_foodBurnTime = (float)System.Math.Round(SF.FoodBurnTime * FoodDifficultyFactor.Value);
                 // Regen is copied as is and never scaled by the difficulty factor.
-                cookedMeatCustomItem.ItemDrop.m_itemData.m_shared.m_foodRegen = SF.FoodRegen;
+                foodCustomItem.ItemDrop.m_itemData.m_shared.m_foodRegen = SF.FoodRegen;
             }            
             // A failed add is only logged. Loading carries on with the next item.
-            if (ItemManager.Instance.AddItem(cookedMeatCustomItem))
+            if (ItemManager.Instance.AddItem(foodCustomItem))
             {
                 Logger.LogInfo(" Added " + SF.FoodInternalID + " Item");
             }
